@@ -375,7 +375,7 @@ namespace Lormebex.Oko {
 				for (int i = 1; i <= list.Count; ++i) {
 					render.Write(i + ". ");
 					render.SetMargin();
-					render = list[i].FillRender(render);
+					render = list[i - 1].FillRender(render);
 					render.ResetMargin();
 				}
 			}
