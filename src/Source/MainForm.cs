@@ -79,7 +79,6 @@ namespace Lormebex {
 			// 
 			// Dokument
 			// 
-			this.Dokument.DocumentName = "Lormebex";
 			this.Dokument.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(this.Dokument_PrintPage);
 			// 
 			// MainForm
