@@ -91,8 +91,10 @@ namespace Lormebex {
 				Lista.Items.Add(i);
 			if (index >= list.Count)
 				index = list.Count - 1;
+			// selecting an item shows it through SelectedIndexChanged; with none there is no change to report
 			Lista.SelectedIndex = index;
-			ShowItem(index);
+			if (index < 0)
+				ShowItem(index);
 		}
 
 		private void ShowItem(int index) {
