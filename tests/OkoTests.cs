@@ -40,6 +40,7 @@ namespace Tests {
 
 			oko.OsOka.Text = "23.5";
 			oko.Glebokosc.Text = "abc";
+			oko.Grubosc.Text = "3,75";
 			oko.ParaG2.Text = "3";
 			((RadioButton) oko.SzklisteGroup.Controls[1]).Checked = true;
 			((CheckBox) oko.SzklisteGroup.Controls[2]).Checked = true;
@@ -49,6 +50,7 @@ namespace Tests {
 
 			Assert.Equal(23.5, module.GetDouble(OkoDataModule.OS_KEY));
 			Assert.Equal(0, module.GetDouble(OkoDataModule.GLEBOKOSC_KEY));
+			Assert.Equal(3.75, module.GetDouble(OkoDataModule.GRUBOSC_KEY));
 			Assert.Equal("3", module.GetString(OkoDataModule.PARAG2_KEY));
 			Assert.Equal(2, module.GetInt(OkoDataModule.SZKLISTE_KEY));
 			Assert.Equal(0x01 | 0x10, module.GetInt(OkoDataModule.SZKLISTE_NIEP_KEY));

@@ -47,7 +47,7 @@ namespace Lormebex {
 				return ((DataListSelector) entry.Control).Store();
 			if (entry.Type == typeof(double)) {
 				double val;
-				double.TryParse(entry.Control.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out val);
+				double.TryParse(entry.Control.Text.Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture, out val);
 				return val;
 			}
 			if (entry.Type == typeof(string))
