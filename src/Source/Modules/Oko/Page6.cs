@@ -9,8 +9,8 @@ namespace Lormebex.Oko {
 		private System.Windows.Forms.Label label1;
 		public System.Windows.Forms.TextBox InneZalecenia;
 		private System.Windows.Forms.CheckBox InneCheck;
-		private System.Windows.Forms.CheckBox RosplywCheck;
-		private System.Windows.Forms.CheckBox WylewyCheck;
+		private System.Windows.Forms.CheckBox RezonansCheck;
+		private System.Windows.Forms.CheckBox TomografiaCheck;
 		private System.Windows.Forms.Label label4;
 		public System.Windows.Forms.TextBox Wnioski;
 		public System.Windows.Forms.TextBox BadanieWykonalCombo;
@@ -40,8 +40,8 @@ namespace Lormebex.Oko {
 			this.label1 = new System.Windows.Forms.Label();
 			this.InneZalecenia = new System.Windows.Forms.TextBox();
 			this.InneCheck = new System.Windows.Forms.CheckBox();
-			this.RosplywCheck = new System.Windows.Forms.CheckBox();
-			this.WylewyCheck = new System.Windows.Forms.CheckBox();
+			this.RezonansCheck = new System.Windows.Forms.CheckBox();
+			this.TomografiaCheck = new System.Windows.Forms.CheckBox();
 			this.label4 = new System.Windows.Forms.Label();
 			this.BadanieWykonalCombo = new System.Windows.Forms.TextBox();
 			this.SuspendLayout();
@@ -103,27 +103,27 @@ namespace Lormebex.Oko {
 			this.InneCheck.Text = "inne";
 			this.InneCheck.CheckedChanged += new System.EventHandler(this.InneCheck_CheckedChanged);
 			// 
-			// RosplywCheck
+			// RezonansCheck
 			// 
-			this.RosplywCheck.FlatStyle = System.Windows.Forms.FlatStyle.System;
-			this.RosplywCheck.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(238)));
-			this.RosplywCheck.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.RosplywCheck.Location = new System.Drawing.Point(72, 104);
-			this.RosplywCheck.Name = "RosplywCheck";
-			this.RosplywCheck.Size = new System.Drawing.Size(144, 24);
-			this.RosplywCheck.TabIndex = 4;
-			this.RosplywCheck.Text = "rezonans magnetyczny";
+			this.RezonansCheck.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			this.RezonansCheck.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(238)));
+			this.RezonansCheck.ForeColor = System.Drawing.SystemColors.ControlText;
+			this.RezonansCheck.Location = new System.Drawing.Point(72, 104);
+			this.RezonansCheck.Name = "RezonansCheck";
+			this.RezonansCheck.Size = new System.Drawing.Size(144, 24);
+			this.RezonansCheck.TabIndex = 4;
+			this.RezonansCheck.Text = "rezonans magnetyczny";
 			// 
-			// WylewyCheck
+			// TomografiaCheck
 			// 
-			this.WylewyCheck.FlatStyle = System.Windows.Forms.FlatStyle.System;
-			this.WylewyCheck.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(238)));
-			this.WylewyCheck.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.WylewyCheck.Location = new System.Drawing.Point(72, 80);
-			this.WylewyCheck.Name = "WylewyCheck";
-			this.WylewyCheck.Size = new System.Drawing.Size(152, 24);
-			this.WylewyCheck.TabIndex = 3;
-			this.WylewyCheck.Text = "tomografia komputerowa";
+			this.TomografiaCheck.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			this.TomografiaCheck.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(238)));
+			this.TomografiaCheck.ForeColor = System.Drawing.SystemColors.ControlText;
+			this.TomografiaCheck.Location = new System.Drawing.Point(72, 80);
+			this.TomografiaCheck.Name = "TomografiaCheck";
+			this.TomografiaCheck.Size = new System.Drawing.Size(152, 24);
+			this.TomografiaCheck.TabIndex = 3;
+			this.TomografiaCheck.Text = "tomografia komputerowa";
 			// 
 			// label4
 			// 
@@ -150,8 +150,8 @@ namespace Lormebex.Oko {
 			this.Controls.Add(this.label4);
 			this.Controls.Add(this.InneZalecenia);
 			this.Controls.Add(this.InneCheck);
-			this.Controls.Add(this.RosplywCheck);
-			this.Controls.Add(this.WylewyCheck);
+			this.Controls.Add(this.RezonansCheck);
+			this.Controls.Add(this.TomografiaCheck);
 			this.Controls.Add(this.label1);
 			this.Controls.Add(this.Wnioski);
 			this.Controls.Add(this.label5);
