@@ -96,12 +96,12 @@ namespace Tests {
 			module.SetData(oko);
 			Assert.False(oko.ZmianaOka.Enabled);
 
-			oko.ZmiaOkaSelector.Dodaj.PerformClick();
+			oko.ZmianaOkaSelector.Dodaj.PerformClick();
 			oko.ZmianaOka.Opis.Text = "pierwsza";
-			oko.ZmiaOkaSelector.Dodaj.PerformClick();
+			oko.ZmianaOkaSelector.Dodaj.PerformClick();
 			Assert.Equal("", oko.ZmianaOka.Opis.Text);
 			oko.ZmianaOka.Opis.Text = "druga";
-			oko.ZmiaOkaSelector.Lista.SelectedIndex = 0;
+			oko.ZmianaOkaSelector.Lista.SelectedIndex = 0;
 			Assert.Equal("pierwsza", oko.ZmianaOka.Opis.Text);
 			module.GetData(oko);
 			DataList list = module.GetDataList(OkoDataModule.ZMIANA_OKA_KEY);
@@ -109,7 +109,7 @@ namespace Tests {
 			Assert.Equal("pierwsza", list[0].GetString(ZmianaOkaDataModule.OPIS_KEY));
 			Assert.Equal("druga", list[1].GetString(ZmianaOkaDataModule.OPIS_KEY));
 
-			oko.ZmiaOkaSelector.Usun.PerformClick();
+			oko.ZmianaOkaSelector.Usun.PerformClick();
 			Assert.Equal(1, list.Count);
 			Assert.Equal("druga", oko.ZmianaOka.Opis.Text);
 		}

@@ -5,9 +5,9 @@ using System.Windows.Forms;
 namespace Lormebex.Oko {
 	public class Oko : System.Windows.Forms.UserControl {
 		public System.Windows.Forms.TextBox OsOka, Glebokosc, Grubosc, Dlugosc;
-		public System.Windows.Forms.TextBox Centalna;
+		public System.Windows.Forms.TextBox Centralna;
 		public System.Windows.Forms.TextBox ParaG1, Para1, ParaG2, Para2, ParaG3, Para3, ParaG4, Para4;
-		public System.Windows.Forms.TextBox Obwg1, Obw1, ObwG2, Obw2, ObwG3, Obw3, ObwG4, Obw4;
+		public System.Windows.Forms.TextBox ObwG1, Obw1, ObwG2, Obw2, ObwG3, Obw3, ObwG4, Obw4;
 		public System.Windows.Forms.TextBox ObwG5, Obw5, ObwG6, Obw6, ObwG7, Obw7, ObwG8, Obw8;
 		public System.Windows.Forms.GroupBox SzklisteGroup;
 		public System.Windows.Forms.TextBox Wylewy, Zapalny, Rozplyw, Odlaczenie, Mety, Inne, SzklisteKoment;
@@ -15,7 +15,7 @@ namespace Lormebex.Oko {
 		public System.Windows.Forms.TextBox SiatkowkaKoment;
 		public System.Windows.Forms.TextBox BlonaGrubosc, BlonaKoment;
 		public System.Windows.Forms.CheckBox ZmianyCheck;
-		public Lormebex.DataListSelector ZmiaOkaSelector;
+		public Lormebex.DataListSelector ZmianaOkaSelector;
 		public ZmianaOka ZmianaOka;
 
 		private System.ComponentModel.Container components = null;
@@ -48,7 +48,7 @@ namespace Lormebex.Oko {
 			// Pachymetria
 			// 
 			GroupBox pachymetria = AddGroup("Pachymetria - grubość rogówki (mm)", 0, 124, 236);
-			this.Centalna = AddField(pachymetria, "część centralna", 8, 16, 120, 56);
+			this.Centralna = AddField(pachymetria, "część centralna", 8, 16, 120, 56);
 			AddLabel(pachymetria, "część paracentralna (godzina, mm)", 8, 40, 320);
 			this.ParaG1 = AddField(pachymetria, "godz.", 8, 60, 40, 28);
 			this.Para1 = AddTextBox(pachymetria, 80, 60, 56);
@@ -59,7 +59,7 @@ namespace Lormebex.Oko {
 			this.ParaG4 = AddField(pachymetria, "godz.", 168, 84, 40, 28);
 			this.Para4 = AddTextBox(pachymetria, 240, 84, 56);
 			AddLabel(pachymetria, "część obwodowa (godzina, mm)", 8, 112, 320);
-			this.Obwg1 = AddField(pachymetria, "godz.", 8, 132, 40, 28);
+			this.ObwG1 = AddField(pachymetria, "godz.", 8, 132, 40, 28);
 			this.Obw1 = AddTextBox(pachymetria, 80, 132, 56);
 			this.ObwG2 = AddField(pachymetria, "godz.", 168, 132, 40, 28);
 			this.Obw2 = AddTextBox(pachymetria, 240, 132, 56);
@@ -115,9 +115,9 @@ namespace Lormebex.Oko {
 			GroupBox zmiany = AddGroup("Zmiany ogniskowe", 0, 364, 240);
 			this.ZmianyCheck = new System.Windows.Forms.CheckBox();
 			AddButton(zmiany, this.ZmianyCheck, "zmiany ogniskowe", 8, 16, 200);
-			this.ZmiaOkaSelector = new Lormebex.DataListSelector();
-			this.ZmiaOkaSelector.Location = new System.Drawing.Point(8, 44);
-			zmiany.Controls.Add(this.ZmiaOkaSelector);
+			this.ZmianaOkaSelector = new Lormebex.DataListSelector();
+			this.ZmianaOkaSelector.Location = new System.Drawing.Point(8, 44);
+			zmiany.Controls.Add(this.ZmianaOkaSelector);
 			this.ZmianaOka = new ZmianaOka();
 			this.ZmianaOka.Location = new System.Drawing.Point(112, 44);
 			zmiany.Controls.Add(this.ZmianaOka);

@@ -127,14 +127,14 @@ namespace Lormebex.Oko {
 			if (control is Oko) {
 				Oko page = control as Oko;
 
-				map.Register(ZMIANA_OKA_KEY, page.ZmiaOkaSelector, typeof (ZmianaOkaDataModule), page.ZmianaOka);
+				map.Register(ZMIANA_OKA_KEY, page.ZmianaOkaSelector, typeof (ZmianaOkaDataModule), page.ZmianaOka);
 
 				map.Register(OS_KEY, page.OsOka, typeof (double));
 				map.Register(GLEBOKOSC_KEY, page.Glebokosc, typeof(double));
 				map.Register(GRUBOSC_KEY, page.Grubosc, typeof(double));
 				map.Register(DLUGOSC_KEY, page.Dlugosc, typeof(double));
 
-				map.Register(CENTRALNA_KEY, page.Centalna, typeof(double));
+				map.Register(CENTRALNA_KEY, page.Centralna, typeof(double));
 
 				map.Register(PARAG1_KEY, page.ParaG1, typeof(string));
 				map.Register(PARA1_KEY, page.Para1, typeof(double));
@@ -145,7 +145,7 @@ namespace Lormebex.Oko {
 				map.Register(PARAG4_KEY, page.ParaG4, typeof(string));
 				map.Register(PARA4_KEY, page.Para4, typeof(double));
 
-				map.Register(OBWG1_KEY, page.Obwg1, typeof(string));
+				map.Register(OBWG1_KEY, page.ObwG1, typeof(string));
 				map.Register(OBW1_KEY, page.Obw1, typeof(double));
 				map.Register(OBWG2_KEY, page.ObwG2, typeof(string));
 				map.Register(OBW2_KEY, page.Obw2, typeof(double));
