@@ -331,20 +331,20 @@ namespace Lormebex.Oko {
 			render.Write("Siatkówka: ");
 			render.Font(Render.DefaultFont);
 
-			szkliste = GetInt(SIATKOWKA_KEY);
+			int siatkowka = GetInt(SIATKOWKA_KEY);
 			render.Write("położenie: ");
-			if (szkliste == 1)
+			if (siatkowka == 1)
 				render.Write("prawidłowe");
-			if (szkliste == 2) {
+			if (siatkowka == 2) {
 				render.Font(Render.DefaultUnderlineFont);
 				render.Write("nieprawidłowe");
 				render.Font(Render.DefaultFont);
 			}
 		
-			szkliste = GetInt(SIATKOWKA_ODWARSTW_KEY);
-			if ((szkliste | 0x01) == szkliste)
+			siatkowka = GetInt(SIATKOWKA_ODWARSTW_KEY);
+			if ((siatkowka | 0x01) == siatkowka)
 				render.Write(", odwarstwienie otworopochodne");
-			if ((szkliste | 0x02) == szkliste)
+			if ((siatkowka | 0x02) == siatkowka)
 				render.Write(", odwarstwienie wtórne");
 
 			if (!EmptyVal(SIATKOWKA_KOMENT_KEY))
